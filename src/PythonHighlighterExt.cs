@@ -49,7 +49,7 @@ namespace Memento.OLW
         public override HighlighterBase Create()
         {
             // Passes this instance's Parser to the new object, so both work with the same parser.
-            return new PythonHighlighter(Parser);
+            return new PythonHighlighterExt(Parser);
         }
 
         /// <summary>
