@@ -248,9 +248,9 @@ namespace Wilco.SyntaxHighlighting
             {
                 foreach (string entity in node.Entities)
                 {
-                    bool isWord = entity.All(IsWordChar);
-                    if ((!isWord || wordMayStart) && At(entity, node.IgnoreCase)
-                        && (!isWord || position + entity.Length == source.Length || !IsWordChar(source[position + entity.Length])))
+                    int end = position + entity.Length;
+                    if (At(entity, node.IgnoreCase)
+                        && (!entity.All(IsWordChar) || wordMayStart && (end == source.Length || !IsWordChar(source[end]))))
                     {
                         return Found(entity.Length, node);
                     }
