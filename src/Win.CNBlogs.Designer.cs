@@ -37,7 +37,7 @@ namespace Memento.OLW
             this.chbCollapse = new System.Windows.Forms.CheckBox();
             this.chbWordWrap = new System.Windows.Forms.CheckBox();
             this.chbShowLineNum = new System.Windows.Forms.CheckBox();
-            this.chbLanguage = new System.Windows.Forms.ComboBox();
+            this.cmbLanguage = new System.Windows.Forms.ComboBox();
             this.tableLayoutPanel = new System.Windows.Forms.TableLayoutPanel();
             this.txtCode = new System.Windows.Forms.RichTextBox();
             this.label3 = new System.Windows.Forms.Label();
@@ -173,14 +173,14 @@ namespace Memento.OLW
             this.chbShowLineNum.Text = "显示行号";
             this.chbShowLineNum.UseVisualStyleBackColor = true;
             // 
-            // chbLanguage
+            // cmbLanguage
             // 
-            this.chbLanguage.Anchor = System.Windows.Forms.AnchorStyles.Left;
-            this.tableLayoutPanel.SetColumnSpan(this.chbLanguage, 2);
-            this.chbLanguage.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-            this.chbLanguage.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
-            this.chbLanguage.FormattingEnabled = true;
-            this.chbLanguage.Items.AddRange(new object[] {
+            this.cmbLanguage.Anchor = System.Windows.Forms.AnchorStyles.Left;
+            this.tableLayoutPanel.SetColumnSpan(this.cmbLanguage, 2);
+            this.cmbLanguage.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.cmbLanguage.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
+            this.cmbLanguage.FormattingEnabled = true;
+            this.cmbLanguage.Items.AddRange(new object[] {
             "ASPX",
             "C",
             "C#",
@@ -207,11 +207,11 @@ namespace Memento.OLW
             "Visual Basic",
             "Visual Basic Script",
             "XML"});
-            this.chbLanguage.Location = new System.Drawing.Point(82, 9);
-            this.chbLanguage.Name = "chbLanguage";
-            this.chbLanguage.Size = new System.Drawing.Size(155, 20);
-            this.chbLanguage.TabIndex = 20;
-            this.chbLanguage.SelectedIndexChanged += new System.EventHandler(this.chbLanguage_SelectedIndexChanged);
+            this.cmbLanguage.Location = new System.Drawing.Point(82, 9);
+            this.cmbLanguage.Name = "cmbLanguage";
+            this.cmbLanguage.Size = new System.Drawing.Size(155, 20);
+            this.cmbLanguage.TabIndex = 20;
+            this.cmbLanguage.SelectedIndexChanged += new System.EventHandler(this.cmbLanguage_SelectedIndexChanged);
             // 
             // tableLayoutPanel
             // 
@@ -224,7 +224,7 @@ namespace Memento.OLW
             this.tableLayoutPanel.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Absolute, 90F));
             this.tableLayoutPanel.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 100F));
             this.tableLayoutPanel.Controls.Add(this.label1, 0, 0);
-            this.tableLayoutPanel.Controls.Add(this.chbLanguage, 1, 0);
+            this.tableLayoutPanel.Controls.Add(this.cmbLanguage, 1, 0);
             this.tableLayoutPanel.Controls.Add(this.label2, 0, 1);
             this.tableLayoutPanel.Controls.Add(this.txtCode, 1, 2);
             this.tableLayoutPanel.Controls.Add(this.chbCollapse, 1, 1);
@@ -333,7 +333,7 @@ namespace Memento.OLW
         private System.Windows.Forms.CheckBox chbCollapse;
         private System.Windows.Forms.CheckBox chbWordWrap;
         private System.Windows.Forms.CheckBox chbShowLineNum;
-        private System.Windows.Forms.ComboBox chbLanguage;
+        private System.Windows.Forms.ComboBox cmbLanguage;
         private System.Windows.Forms.TableLayoutPanel tableLayoutPanel;
         private System.Windows.Forms.RichTextBox txtCode;
         private Memento.OLW.Common.WaterTextBox txtTitle;

@@ -51,7 +51,7 @@ namespace Memento.OLW
                 this.m_PreContent = Clipboard.GetText();
                 this.txtCode.Text = this.m_PreContent;
 
-                this.chbLanguage.SelectedIndex = this.m_Settings.Language;
+                this.cmbLanguage.SelectedIndex = this.m_Settings.Language;
                 this.chbCollapse.Checked = this.m_Settings.Collapse;
                 this.label4.Visible = this.chbCollapse.Checked;
                 this.txtTitle.Visible = this.chbCollapse.Checked;
@@ -154,12 +154,12 @@ namespace Memento.OLW
             }
         }
 
-        private void chbLanguage_SelectedIndexChanged(object sender, EventArgs e)
+        private void cmbLanguage_SelectedIndexChanged(object sender, EventArgs e)
         {
             try
             {
                 this.chbKeywordsLink.Visible = false;
-                if (this.chbLanguage.SelectedItem != null && "sql" == this.chbLanguage.SelectedItem.ToString().ToLower())
+                if (this.cmbLanguage.SelectedItem != null && "sql" == this.cmbLanguage.SelectedItem.ToString().ToLower())
                 {
                     this.chbKeywordsLink.Visible = true;
                 }
@@ -237,7 +237,7 @@ namespace Memento.OLW
         protected HighlighterBase GetHighlighter()
         {
             HighlighterBase highlighter = null;
-            switch (chbLanguage.Text)
+            switch (cmbLanguage.Text)
             {
                 case "ASPX":
                     highlighter = new ASPXHighlighter(this.m_HtmlParser);
@@ -331,7 +331,7 @@ namespace Memento.OLW
 
         private void SaveSettings()
         {
-            this.m_Settings.Language = this.chbLanguage.SelectedIndex;
+            this.m_Settings.Language = this.cmbLanguage.SelectedIndex;
 
             this.m_Settings.Collapse = this.chbCollapse.Checked;
             this.m_Settings.Title = this.txtTitle.Text;

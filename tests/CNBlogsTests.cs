@@ -115,7 +115,7 @@ namespace Memento.OLW.Tests
             string content;
             DialogResult result = Open(code, cnblogs =>
             {
-                Find<ComboBox>(cnblogs, "chbLanguage").SelectedItem = language;
+                Find<ComboBox>(cnblogs, "cmbLanguage").SelectedItem = language;
                 options?.Invoke(cnblogs);
                 Find<Button>(cnblogs, "btnInsert").PerformClick();
             }, out content);
@@ -137,7 +137,7 @@ namespace Memento.OLW.Tests
             Open("x = 1", cnblogs =>
             {
                 Assert.Equal("x = 1", Find<RichTextBox>(cnblogs, "txtCode").Text);
-                Assert.Equal("Matlab", Find<ComboBox>(cnblogs, "chbLanguage").Text);
+                Assert.Equal("Matlab", Find<ComboBox>(cnblogs, "cmbLanguage").Text);
                 Assert.True(Find<CheckBox>(cnblogs, "chbCollapse").Checked);
                 Assert.Equal("Fold", Find<TextBox>(cnblogs, "txtTitle").Text);
                 Assert.True(Find<TextBox>(cnblogs, "txtTitle").Visible);
@@ -287,7 +287,7 @@ namespace Memento.OLW.Tests
         {
             string linked = Insert("select 1 -- c", "SQL", cnblogs =>
             {
-                ComboBox language = Find<ComboBox>(cnblogs, "chbLanguage");
+                ComboBox language = Find<ComboBox>(cnblogs, "cmbLanguage");
                 CheckBox link = Find<CheckBox>(cnblogs, "chbKeywordsLink");
                 Assert.True(link.Visible);
                 language.SelectedItem = "C";
@@ -306,7 +306,7 @@ namespace Memento.OLW.Tests
         {
             List<string> languages = new List<string>();
             string content;
-            Open("x", cnblogs => languages.AddRange(Find<ComboBox>(cnblogs, "chbLanguage").Items.Cast<string>()), out content);
+            Open("x", cnblogs => languages.AddRange(Find<ComboBox>(cnblogs, "cmbLanguage").Items.Cast<string>()), out content);
             Assert.Equal(26, languages.Count);
             foreach (string language in languages)
             {
