@@ -41,7 +41,7 @@ namespace Memento.OLW
             this.tableLayoutPanel = new System.Windows.Forms.TableLayoutPanel();
             this.txtCode = new System.Windows.Forms.RichTextBox();
             this.label3 = new System.Windows.Forms.Label();
-            this.label4 = new System.Windows.Forms.Label();
+            this.lblTitle = new System.Windows.Forms.Label();
             this.txtTitle = new Memento.OLW.Common.WaterTextBox();
             this.chbKeywordsLink = new System.Windows.Forms.CheckBox();
             this.tableLayoutPanel.SuspendLayout();
@@ -234,7 +234,7 @@ namespace Memento.OLW
             this.tableLayoutPanel.Controls.Add(this.chbShowLineNum, 4, 1);
             this.tableLayoutPanel.Controls.Add(this.chbWordWrap, 5, 1);
             this.tableLayoutPanel.Controls.Add(this.label3, 0, 2);
-            this.tableLayoutPanel.Controls.Add(this.label4, 2, 1);
+            this.tableLayoutPanel.Controls.Add(this.lblTitle, 2, 1);
             this.tableLayoutPanel.Controls.Add(this.btnCancel, 2, 3);
             this.tableLayoutPanel.Controls.Add(this.btnInsert, 1, 3);
             this.tableLayoutPanel.Controls.Add(this.chbKeywordsLink, 6, 1);
@@ -273,16 +273,16 @@ namespace Memento.OLW
             this.label3.TabIndex = 32;
             this.label3.Text = "代码：";
             // 
-            // label4
+            // lblTitle
             // 
-            this.label4.Anchor = System.Windows.Forms.AnchorStyles.Right;
-            this.label4.AutoSize = true;
-            this.label4.Location = new System.Drawing.Point(172, 48);
-            this.label4.Name = "label4";
-            this.label4.Size = new System.Drawing.Size(65, 12);
-            this.label4.TabIndex = 33;
-            this.label4.Text = "折叠标题：";
-            this.label4.Visible = false;
+            this.lblTitle.Anchor = System.Windows.Forms.AnchorStyles.Right;
+            this.lblTitle.AutoSize = true;
+            this.lblTitle.Location = new System.Drawing.Point(172, 48);
+            this.lblTitle.Name = "lblTitle";
+            this.lblTitle.Size = new System.Drawing.Size(65, 12);
+            this.lblTitle.TabIndex = 33;
+            this.lblTitle.Text = "折叠标题：";
+            this.lblTitle.Visible = false;
             // 
             // txtTitle
             // 
@@ -338,7 +338,7 @@ namespace Memento.OLW
         private System.Windows.Forms.RichTextBox txtCode;
         private Memento.OLW.Common.WaterTextBox txtTitle;
         private System.Windows.Forms.Label label3;
-        private System.Windows.Forms.Label label4;
+        private System.Windows.Forms.Label lblTitle;
         private System.Windows.Forms.CheckBox chbKeywordsLink;
     }
 }

@@ -53,7 +53,7 @@ namespace Memento.OLW
 
                 this.cmbLanguage.SelectedIndex = this.m_Settings.Language;
                 this.chbCollapse.Checked = this.m_Settings.Collapse;
-                this.label4.Visible = this.chbCollapse.Checked;
+                this.lblTitle.Visible = this.chbCollapse.Checked;
                 this.txtTitle.Visible = this.chbCollapse.Checked;
                 this.txtTitle.Text = this.m_Settings.Title;
                 this.chbShowLineNum.Checked = this.m_Settings.ShowLineNum;
@@ -87,7 +87,7 @@ namespace Memento.OLW
         {
             try
             {
-                this.label4.Visible = this.chbCollapse.Checked;
+                this.lblTitle.Visible = this.chbCollapse.Checked;
                 this.txtTitle.Visible = this.chbCollapse.Checked;
 
                 this.m_Settings.Collapse = this.chbCollapse.Checked;

@@ -177,9 +177,9 @@ namespace Memento.OLW.Tests
             {
                 CheckBox collapse = Find<CheckBox>(cnblogs, "chbCollapse");
                 collapse.Checked = true;
-                Assert.True(Find<TextBox>(cnblogs, "txtTitle").Visible && Find<Label>(cnblogs, "label4").Visible);
+                Assert.True(Find<TextBox>(cnblogs, "txtTitle").Visible && Find<Label>(cnblogs, "lblTitle").Visible);
                 collapse.Checked = false;
-                Assert.False(Find<TextBox>(cnblogs, "txtTitle").Visible || Find<Label>(cnblogs, "label4").Visible);
+                Assert.False(Find<TextBox>(cnblogs, "txtTitle").Visible || Find<Label>(cnblogs, "lblTitle").Visible);
                 collapse.Checked = true;
                 Find<TextBox>(cnblogs, "txtTitle").Text = "My code";
             });
