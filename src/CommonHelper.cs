@@ -20,7 +20,7 @@ namespace Memento.OLW
         /// <summary>
         /// 只能输入数字
         /// </summary>
-        internal static void NumberImput_KeyPress(object sender, KeyPressEventArgs e)
+        internal static void NumberInput_KeyPress(object sender, KeyPressEventArgs e)
         {
             if (e.KeyChar != '\b' && !Char.IsDigit(e.KeyChar))
             {

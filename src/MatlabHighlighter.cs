@@ -88,7 +88,7 @@ namespace Memento.OLW
             scanner.WordNodes[3].ForeColor = Color.Purple;
             // The operator group includes %, the same character that opens line and block
             // comments.
-            scanner.WordNodes[3].Entities.AddRange(GetOpterations());
+            scanner.WordNodes[3].Entities.AddRange(GetOperations());
 
             return scanner;
         }
@@ -212,7 +212,7 @@ uicontrol uimenu uicontextmenu";
             return keywords;
         }
 
-        string[] GetOpterations()
+        string[] GetOperations()
         {
             // Single-character symbols; the backslash and the pipe are written as verbatim
             // strings, and Sort then Reverse leave them in descending order under the default

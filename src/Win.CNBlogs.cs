@@ -36,7 +36,7 @@ namespace Memento.OLW
                 this.chbShowLineNum.CheckedChanged += ChbShowLineNum_CheckedChanged;
                 this.Load += CNBlogs_Load;
 
-                this.txtTAB.KeyPress += CommonHelper.NumberImput_KeyPress;
+                this.txtTAB.KeyPress += CommonHelper.NumberInput_KeyPress;
             }
             catch (Exception ex)
             {
