@@ -216,13 +216,6 @@ namespace Wilco.SyntaxHighlighting
             "// #", "/* */") { }
     }
 
-    public class PythonHighlighter : StandInHighlighter
-    {
-        public PythonHighlighter(IParser parser) : base(parser, "Python", "py", false,
-            "and as class def elif else except False for from if import in is lambda None not or pass return True try while with yield",
-            "#", null) { }
-    }
-
     public class RubyHighlighter : StandInHighlighter
     {
         public RubyHighlighter(IParser parser) : base(parser, "Ruby", "rb", false,
